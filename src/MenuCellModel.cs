@@ -57,7 +57,8 @@ namespace GridSample
 		{
 			MenuCellStyleProperties props = new MenuCellStyleProperties(style);
 			c.Items.Clear();
-			c.Items.Add(props.BaseMenu);
+			// Setting Owner takes the item off the strip that held it; Mono's Items.Add would leave it listed there too.
+			props.BaseMenu.Owner = c;
 		}
 		#endregion
 	}
