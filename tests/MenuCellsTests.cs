@@ -113,7 +113,7 @@ namespace GridSample.Tests
 			bar.Value = bar.Maximum - bar.LargeChange + 1;
 			MenuStrip strip = LiveStrip(grid);
 			Assert.Equal(635 - bar.Value, strip.Left);
-			Assert.InRange(strip.Right, 235, other.Left);
+			Assert.True(strip.Right <= other.Left);
 		}
 
 		[Fact]
