@@ -289,8 +289,8 @@ namespace Syncfusion.Windows.Forms.Grid
 							TextRenderer.DrawText(e.Graphics, col == 0 ? row == 0 ? "" : row.ToString() : ((char)('A' + col - 1)).ToString(),
 								Font, r, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 						}
-						else if (GetRenderer(style) != null)
-							GetRenderer(style).OnDraw(e.Graphics, r, row, col, style);
+						else
+							GetRenderer(style)?.OnDraw(e.Graphics, r, row, col, style);
 						e.Graphics.DrawRectangle(pen, r.X - 1, r.Y - 1, r.Width, r.Height);
 					}
 		}
