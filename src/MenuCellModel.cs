@@ -53,7 +53,7 @@ namespace GridSample
 		/// <summary>
 		/// Clears first so redrawing the same strip for another cell does not pile up headings.
 		/// </summary>
-		public static void InitializeCalendar(MenuStrip c, GridStyleInfo style)
+		public static void InitializeMenu(MenuStrip c, GridStyleInfo style)
 		{
 			MenuCellStyleProperties props = new MenuCellStyleProperties(style);
 			c.Items.Clear();

@@ -60,7 +60,7 @@ namespace GridSample
 				style.Control = drawMenu;
 				// The shared draw strip must be refilled here, before painting, since the last
 				// cell drawn may have held another menu.
-				MenuCellModel.InitializeCalendar(drawMenu, style);
+				MenuCellModel.InitializeMenu(drawMenu, style);
 			}
 
 			base.OnDraw(g, clientRectangle, rowIndex, colIndex, style);
@@ -69,7 +69,7 @@ namespace GridSample
 		protected override void InitializeControlText(object controlValue)
 		{
 			GridStyleInfo ps = this.StyleInfo;
-			MenuCellModel.InitializeCalendar(editMenu, ps);
+			MenuCellModel.InitializeMenu(editMenu, ps);
 		}
 
 		// 2) Position the menu when cell is on focus
