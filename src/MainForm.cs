@@ -27,7 +27,7 @@ namespace GridSample
 			
 			// The instance is not kept; its constructor configures the grid of f before the
 			// message loop starts.
-			MainForm mf = new MainForm(f);
+			new MainForm(f);
 			
 			Application.Run(f);
 		}

@@ -68,8 +68,7 @@ namespace GridSample
 
 		protected override void InitializeControlText(object controlValue)
 		{
-			GridStyleInfo ps = this.StyleInfo;
-			MenuCellModel.InitializeMenu(editMenu, ps);
+			MenuCellModel.InitializeMenu(editMenu, this.StyleInfo);
 		}
 
 		// 2) Position the menu when cell is on focus

@@ -52,7 +52,7 @@ namespace GridSample
 			// Returns the value inherited from the default style when this cell has none of its
 			// own.
 			get { return (ToolStripMenuItem)style.GetValue(BaseMenuProperty); }
-			set { style.SetValue(BaseMenuProperty, (ToolStripMenuItem)value); }
+			set { style.SetValue(BaseMenuProperty, value); }
 		}
 
 		public void ResetBaseMenu()
