@@ -47,7 +47,7 @@ namespace GridSample
 		}
 		#endregion
 
-		// 1) Draw the menu into the cell, using the edit menu when the cell has focus
+		// Draw the menu into the cell, using the edit menu when the cell has focus
 		protected override void OnDraw(Graphics g, Rectangle clientRectangle, int rowIndex, int colIndex, GridStyleInfo style)
 		{
 			// Painting area never shrinks below 200 x 30, even in a smaller cell.
@@ -71,7 +71,7 @@ namespace GridSample
 			MenuCellModel.InitializeMenu(editMenu, this.StyleInfo);
 		}
 
-		// 2) Position the menu when cell is on focus
+		// Position the menu when cell is on focus
 		protected override Rectangle OnLayout(int rowIndex, int colIndex, GridStyleInfo style, Rectangle innerBounds, Rectangle[] buttonsBounds)
 		{
 			Rectangle r = base.OnLayout(rowIndex, colIndex, style, innerBounds, buttonsBounds);
