@@ -51,7 +51,7 @@ namespace GridSample
 			// The name registered here must match the CellType strings set on each menu cell.
 			gridControl1.CellModels.Add("Menu", new MenuCellModel( gridControl1.Model));
 			
-			#region Cell2
+			#region Cell (2,2)
 			// Reading the cell through the indexer returns a style that writes back to the grid,
 			// so later property sets stick.
 			GridStyleInfo style = gridControl1[2,2];
@@ -93,7 +93,7 @@ namespace GridSample
 			
 			#endregion 
 			
-			#region Cell3
+			#region Cell (2,4)
 			// The same style and properties variables are reused; each cell gets its own heading
 			// item because one ToolStripMenuItem cannot live on two strips at once.
 			style = gridControl1[2,4];
@@ -132,7 +132,7 @@ namespace GridSample
 			properties.BaseMenu = items10;
 			#endregion 
 			
-			#region Cell4
+			#region Cell (4,2)
 			style = gridControl1[4,2];
 			
 			style.CellType = "Menu";
@@ -170,7 +170,7 @@ namespace GridSample
 			
 			#endregion 
 			
-			#region Cell5
+			#region Cell (4,4)
 			style = gridControl1[4,4];
 			
 			style.CellType = "Menu";
